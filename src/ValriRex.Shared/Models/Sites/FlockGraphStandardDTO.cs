@@ -1,0 +1,12 @@
+namespace ValriRex.Shared.Models.Sites;
+
+public class FlockGraphStandardDTO
+{
+    public long Id { get; set; }
+
+    public string FlockCode { get; set; } = "";
+    public long BaseStandardId { get; set; }
+
+    public long UserStandardId { get; set; }
+
+}
