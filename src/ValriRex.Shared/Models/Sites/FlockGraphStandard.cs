@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ValriRex.Shared.Models.Sites;
 
-public class FlockGraphStandard
+public partial class FlockGraphStandard
 {
     [Key]
     public long Id { get; set; }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 namespace ValriRex.Shared.Models.Sites
 {
     [NotMapped]
-    public class FlockGraphStandard
+    public partial class FlockGraphStandard
     {
         public List<FlockGraphDateXY> FlockMortalityGraphDataPoints { get; set; } = new List<FlockGraphDateXY>();
         public List<FlockGraphDateXY2> FlockWeightGraphDataPoints { get; set; } = new List<FlockGraphDateXY2>();

@@ -1,0 +1,8 @@
+namespace ValriRex.Shared.Models.Sites;
+
+public enum FlockLiftingStage
+{
+    Pending,
+    Accepted,
+    Rejected
+}

@@ -1,0 +1,7 @@
+namespace ValriRex.Shared.Models.Sites;
+
+public enum PlaceType
+{
+    Owned,
+    Rented
+}

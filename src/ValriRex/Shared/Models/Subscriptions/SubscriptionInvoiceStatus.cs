@@ -1,0 +1,11 @@
+namespace ValriRex.Shared.Models.Subscriptions
+{
+    public enum SubscriptionInvoiceStatus
+    {
+        Requested,
+        Pending,
+        InProcess,
+        Cancelled,
+        Paid
+    }
+}

@@ -1,0 +1,9 @@
+namespace ValriRex.Shared.Models.SystemCore
+{
+    public enum NotificationTypes
+    {
+        NA,
+        Warning,
+        Alert
+    }
+}

@@ -1,0 +1,9 @@
+namespace ValriRex.Shared.Models.Sites;
+
+public enum ShedFlockLiftingStage
+{
+    NoLifting,
+    LiftingRequested,
+    LiftingStarted,
+    LiftingStopped
+}

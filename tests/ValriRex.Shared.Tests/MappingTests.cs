@@ -1,0 +1,43 @@
+using AutoMapper;
+using ValriRex.Shared.Models.ModelHelpers;
+using ValriRex.Shared.Models.Sites;
+
+namespace ValriRex.Shared.Tests;
+
+public class MappingTests
+{
+    public static IMapper Mapper { get; } = new MapperConfiguration(cfg => cfg.AddProfile<MappingProfiles>()).CreateMapper();
+
+    [Fact]
+    public void Site_with_shed_flock_day_record_and_weights_maps_to_dto_and_back()
+    {
+        var dayRecord = new FlockDayRecord { Id = 7, FlockCode = "F-1", FlockDay = 3, DailyMortality = 4, FeedType = "Starter", DailyFeedConsumption = 60 };
+        dayRecord.FlockAverageWeights.Add(new FlockDayWeight { Id = 8, SampleCount = 4, BirdWeight = 600 });
+        var flock = new Flock { FlockCode = "F-1", ShedId = 2, ChicksCount = 1000, CreatedBy = "owner" };
+        flock.FlockDailyRecords.Add(dayRecord);
+        var shed = new SiteShed { Id = 2, ShedTitle = "Shed A", ConstructionType = "Tunnel", CurrentWeight = 1.5m, SiteId = 1 };
+        shed.Flocks!.Add(flock);
+        var site = new Site { Id = 1, SiteTitle = "North Farm", City = "Multan", PlaceType = "Rented", SupervisorUserId = "u1" };
+        site.Sheds.Add(shed);
+
+        var dto = Mapper.Map<SiteDTO>(site);
+
+        Assert.Equal("North Farm", dto.SiteTitle);
+        Assert.Equal("Rented", dto.PlaceType);
+        Assert.True(dto.IsShownRemoveSupervisor);
+        var shedDto = Assert.Single(dto.Sheds);
+        Assert.Equal(1.5m, shedDto.CurrentWeight);
+        var flockDto = Assert.Single(shedDto.Flocks);
+        Assert.Equal(1000, flockDto.ChicksCount);
+        var dayDto = Assert.Single(flockDto.FlockDailyRecords);
+        Assert.Equal("Starter", dayDto.FeedType);
+        Assert.Equal(150m, Assert.Single(dayDto.FlockAverageWeights).AverageWeight);
+
+        var back = Mapper.Map<Site>(dto);
+
+        Assert.Equal("Rented", back.PlaceType);
+        var backDay = back.Sheds.Single().Flocks!.Single().FlockDailyRecords.Single();
+        Assert.Equal(4, backDay.DailyMortality);
+        Assert.Equal(600, backDay.FlockAverageWeights.Single().BirdWeight);
+    }
+}
