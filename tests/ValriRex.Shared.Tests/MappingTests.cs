@@ -6,7 +6,7 @@ namespace ValriRex.Shared.Tests;
 
 public class MappingTests
 {
-    public static IMapper Mapper { get; } = new MapperConfiguration(cfg => cfg.AddProfile<MappingProfiles>()).CreateMapper();
+    private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddProfile<MappingProfiles>()).CreateMapper();
 
     [Fact]
     public void Site_with_shed_flock_day_record_and_weights_maps_to_dto_and_back()
