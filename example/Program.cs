@@ -6,14 +6,13 @@ using ValriRex.Shared.Models.Standards;
 var mapper = new MapperConfiguration(cfg => cfg.AddProfile<MappingProfiles>()).CreateMapper();
 
 var site = new Site { Id = 1, SiteTitle = "North Farm", SiteAddress = "Canal Road", City = "Multan", PlaceType = "Owned" };
-var shed = new SiteShed { Id = 10, ShedTitle = "Shed A", ConstructionType = "Tunnel", CurrentWeight = 1.85m, CurrentMortality = 40, CurrentFeedEfficiency = 1.52m };
+var shed = new SiteShed { Id = 10, ShedTitle = "Shed A", ConstructionType = "Tunnel", CurrentWeight = 1.85m, CurrentMortality = 40, CurrentCullingCount = 5, CurrentFeedEfficiency = 1.52m };
 shed.Flocks!.Add(new Flock { FlockCode = "F-001", ShedId = 10, ChicksCount = 1000, FlockStartDate = new DateTime(2026, 11, 1), CreatedBy = "admin" });
 site.Sheds.Add(shed);
 
 var siteDto = mapper.Map<SiteDTO>(site);
 var shedDto = siteDto.Sheds.First();
 shedDto.CurrentFlockAliveChicksCount = 960;
-shedDto.CurrentCulling = 5;
 shedDto.CurrentFlockAge = 24;
 shedDto.CurrentMortalityColorClass = "mortality_warning";
 siteDto.CalculateTotals();

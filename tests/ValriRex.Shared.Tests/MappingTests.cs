@@ -15,7 +15,7 @@ public class MappingTests
         dayRecord.FlockAverageWeights.Add(new FlockDayWeight { Id = 8, SampleCount = 4, BirdWeight = 600 });
         var flock = new Flock { FlockCode = "F-1", ShedId = 2, ChicksCount = 1000, CreatedBy = "owner" };
         flock.FlockDailyRecords.Add(dayRecord);
-        var shed = new SiteShed { Id = 2, ShedTitle = "Shed A", ConstructionType = "Tunnel", CurrentWeight = 1.5m, SiteId = 1 };
+        var shed = new SiteShed { Id = 2, ShedTitle = "Shed A", ConstructionType = "Tunnel", CurrentWeight = 1.5m, CurrentCullingCount = 4, CurrentFlockBrandName = "Hubbard", SiteId = 1 };
         shed.Flocks!.Add(flock);
         var site = new Site { Id = 1, SiteTitle = "North Farm", City = "Multan", PlaceType = "Rented", SupervisorUserId = "u1" };
         site.Sheds.Add(shed);
@@ -27,6 +27,8 @@ public class MappingTests
         Assert.True(dto.IsShownRemoveSupervisor);
         var shedDto = Assert.Single(dto.Sheds);
         Assert.Equal(1.5m, shedDto.CurrentWeight);
+        Assert.Equal(4, shedDto.CurrentCulling);
+        Assert.Equal("Hubbard", shedDto.CurrentFlockChickBrandName);
         var flockDto = Assert.Single(shedDto.Flocks);
         Assert.Equal(1000, flockDto.ChicksCount);
         var dayDto = Assert.Single(flockDto.FlockDailyRecords);
@@ -36,6 +38,8 @@ public class MappingTests
         var back = Mapper.Map<Site>(dto);
 
         Assert.Equal("Rented", back.PlaceType);
+        Assert.Equal(4, back.Sheds.Single().CurrentCullingCount);
+        Assert.Equal("Hubbard", back.Sheds.Single().CurrentFlockBrandName);
         var backDay = back.Sheds.Single().Flocks!.Single().FlockDailyRecords.Single();
         Assert.Equal(4, backDay.DailyMortality);
         Assert.Equal(600, backDay.FlockAverageWeights.Single().BirdWeight);

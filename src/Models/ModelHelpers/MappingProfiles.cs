@@ -17,7 +17,10 @@ public class MappingProfiles : Profile
             CreateMap<SiteDTO, Site>().ReverseMap();
 
             CreateMap<SiteShed, SiteShedDTO>();
-            CreateMap<SiteShed, SiteShedDTO>().ReverseMap();
+            CreateMap<SiteShed, SiteShedDTO>()
+                .ForMember(dest => dest.CurrentCulling, opt => opt.MapFrom(src => src.CurrentCullingCount))
+                .ForMember(dest => dest.CurrentFlockChickBrandName, opt => opt.MapFrom(src => src.CurrentFlockBrandName))
+                .ReverseMap();
 
             CreateMap<Flock, FlockDTO>();
             CreateMap<Flock, FlockDTO>().ReverseMap();
