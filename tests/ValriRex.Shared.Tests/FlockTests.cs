@@ -64,11 +64,14 @@ public class FlockTests
         Assert.Equal([4m, 2m, 2m], mortality.Select(x => x.TotalMorality));
         Assert.Equal([1000m, 996m, 994m], mortality.Select(x => x.AliveBirds));
         Assert.Equal([0.40m, 0.60m, 0.80m], mortality.Select(x => x.CummulativeMortalityPercent));
-        Assert.Equal((2m, 1m, 3m, 4m, 0.04m), (mortality[0].StandardMortality, mortality[0].StandardMortalityMin,
+        Assert.Equal((2m, 1m, 3m, 4m, 0.40m), (mortality[0].StandardMortality, mortality[0].StandardMortalityMin,
             mortality[0].StandardMortalityMax, mortality[0].StandardMortalityCummulative, mortality[0].StandardMortalityPercent));
 
         var feed = graph.LstGraphFeedData;
-        Assert.Equal([996m, 998m, 998m], feed.Select(x => x.AliveBirds));
+        Assert.Equal([996m, 994m, 992m], feed.Select(x => x.AliveBirds));
+        Assert.Equal(feed.Select(x => x.AliveBirds), graph.LstGraphWeightData.Select(x => x.AliveBirds));
+        Assert.Equal(feed.Select(x => x.AliveBirds), graph.LstGraphWaterData.Select(x => x.AliveBirds));
+        Assert.Equal(feed.Select(x => x.AliveBirds), graph.LstGraphEnvironmentData.Select(x => x.AliveBirds));
         Assert.Equal(90m, feed[2].FeedConsumedCummulative);
         Assert.Equal(feed.Sum(x => x.FeedConsumptionPerBird), feed[2].FeedConsumptionPerBirdCummulative);
 

@@ -1,6 +1,7 @@
 using AutoMapper;
 using ValriRex.Shared.Models.ModelHelpers;
 using ValriRex.Shared.Models.Sites;
+using ValriRex.Shared.Models.Standards;
 
 namespace ValriRex.Shared.Tests;
 
@@ -17,13 +18,14 @@ public class MappingTests
         flock.FlockDailyRecords.Add(dayRecord);
         var shed = new SiteShed { Id = 2, ShedTitle = "Shed A", ConstructionType = "Tunnel", CurrentWeight = 1.5m, CurrentCullingCount = 4, CurrentFlockBrandName = "Hubbard", SiteId = 1 };
         shed.Flocks!.Add(flock);
-        var site = new Site { Id = 1, SiteTitle = "North Farm", City = "Multan", PlaceType = "Rented", SupervisorUserId = "u1" };
+        var site = new Site { Id = 1, SiteTitle = "North Farm", City = "Multan", PlaceType = "Rented", SupervisorUserId = "u1", SiteLat = 30.1575m, SiteLong = 71.5249m };
         site.Sheds.Add(shed);
 
         var dto = Mapper.Map<SiteDTO>(site);
 
         Assert.Equal("North Farm", dto.SiteTitle);
         Assert.Equal("Rented", dto.PlaceType);
+        Assert.Equal((30.1575m, 71.5249m), (dto.SiteLat, dto.SiteLong));
         Assert.True(dto.IsShownRemoveSupervisor);
         var shedDto = Assert.Single(dto.Sheds);
         Assert.Equal(1.5m, shedDto.CurrentWeight);
@@ -43,5 +45,18 @@ public class MappingTests
         var backDay = back.Sheds.Single().Flocks!.Single().FlockDailyRecords.Single();
         Assert.Equal(4, backDay.DailyMortality);
         Assert.Equal(600, backDay.FlockAverageWeights.Single().BirdWeight);
+    }
+
+    [Fact]
+    public void Child_dtos_map_to_entities_that_point_at_their_parent_by_key_only()
+    {
+        var weight = Mapper.Map<FlockDayWeight>(new FlockDayWeightDTO { FlockDayRecordId = 7, SampleCount = 4 });
+        var userLine = Mapper.Map<StandardDataPointsUserLine>(new StandardDataPointsUserLineDTO { HeaderId = 3, Age = 1 });
+        var baseLine = Mapper.Map<StandardDataPointsBaseLine>(new StandardDataPointsBaseLineDTO { HeaderId = 5, Age = 1 });
+
+        Assert.Equal((7L, 3L, 5L), (weight.FlockDayRecordId, userLine.HeaderId, baseLine.HeaderId));
+        Assert.Null(weight.FlockDayObject);
+        Assert.Null(userLine.HeaderObject);
+        Assert.Null(baseLine.StandardDataPointsBaseHeaderObject);
     }
 }

@@ -31,6 +31,7 @@ public class StandardTests
         Assert.Equal(1.2 * 1.024, header.Lines[2].FCRMax, 6);
         Assert.Equal(1.08 * 180, header.Lines[1].FeedConsumptionCumulative, 6);
         Assert.Equal(1.2 * 300 - 1.08 * 180, header.Lines[2].FeedConsumptionCumulativeDaily, 6);
+        Assert.Equal((1.2 * 300 - 1.08 * 180) * 1000 / 980, header.Lines[2].FeedConsumptionCumulativeDailyPerBird, 6);
     }
 
     [Fact]

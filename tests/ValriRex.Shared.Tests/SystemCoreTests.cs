@@ -39,5 +39,6 @@ public class SystemCoreTests
 
         Assert.StartsWith("3 Hours and 10 ", new Notification { CreatedOn = now.AddHours(-3).AddMinutes(-10) }.GetTime);
         Assert.StartsWith("2 days, 4 Hours and 5 ", new Notification { CreatedOn = now.AddDays(-2).AddHours(-4).AddMinutes(-5) }.GetTime);
+        Assert.Equal("", new Notification().GetTime);
     }
 }

@@ -31,11 +31,11 @@ namespace ValriRex.Shared.Models.RequestFeatures
                 var queryStringParameter = $"{nameof(PageNumber)}={PageNumber}&{nameof(PageSize)}={PageSize}";
                 if (FilterString != "")
                 {
-                    queryStringParameter += $"&FilterString={FilterString}";
+                    queryStringParameter += $"&FilterString={Uri.EscapeDataString(FilterString)}";
                 }
                 if (SearchInFields != "")
                 {
-                    queryStringParameter += $"&SearchInFields={SearchInFields}";
+                    queryStringParameter += $"&SearchInFields={Uri.EscapeDataString(SearchInFields)}";
                 }
                 return queryStringParameter;
             }

@@ -123,10 +123,10 @@ namespace ValriRex.Shared.Models.Sites
 
             var enumValues = (PlacementStages[])Enum.GetValues(typeof(PlacementStages));
             int currentIndex = Array.IndexOf(enumValues, enumValue);
-            int nextIndex = (currentIndex + 1) % enumValues.Length;
+            int nextIndex = currentIndex + 1;
 
-            if (nextIndex > enumValues.Length)
-                nextIndex = enumValues.Length;
+            if (nextIndex >= enumValues.Length)
+                nextIndex = enumValues.Length - 1;
 
             return enumValues[nextIndex].ToString();
         }

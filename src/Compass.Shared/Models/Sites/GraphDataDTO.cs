@@ -265,7 +265,7 @@ namespace ValriRex.Shared.Models.Sites
 
                 if (mortalityData.AliveBirds > 0)
                 {
-                    mortalityData.CummulativeMortalityPercent = System.Math.Round((mortalityData.CummulativeMortality / mortalityData.AliveBirds) * 100.00M, 2);
+                    mortalityData.CummulativeMortalityPercent = System.Math.Round((mortalityData.CummulativeMortality / (decimal)Flock.ChicksCount) * 100.00M, 2);
                 }
                 else
                 {
@@ -288,9 +288,9 @@ namespace ValriRex.Shared.Models.Sites
                     stdMortalSumMin += mortalityData.StandardMortalityMin;
                     stdMortalSumMax += mortalityData.StandardMortalityMax;
 
-                    mortalityData.StandardMortalityPercent = System.Math.Round((standard.MortalityPercent * (decimal)Flock.ChicksCount) / 100.0M, 2);
-                    mortalityData.StandardMortalityMinPercent = System.Math.Round((standard.MortalityPercentMin * (decimal)Flock.ChicksCount) / 100.0M, 2);
-                    mortalityData.StandardMortalityMaxPercent = System.Math.Round((standard.MortalityPercentMax * (decimal)Flock.ChicksCount) / 100.0M, 2);
+                    mortalityData.StandardMortalityPercent = System.Math.Round(standard.MortalityPercent * 100.0M, 2);
+                    mortalityData.StandardMortalityMinPercent = System.Math.Round(standard.MortalityPercentMin * 100.0M, 2);
+                    mortalityData.StandardMortalityMaxPercent = System.Math.Round(standard.MortalityPercentMax * 100.0M, 2);
                 }
 
                 LstGraphMortalityData.Add(mortalityData);
@@ -301,6 +301,7 @@ namespace ValriRex.Shared.Models.Sites
         {
             decimal feedConsumedSum = new decimal();
             decimal feedConsumptionSumPerBird = new decimal();
+            decimal mortalitySum = new decimal();
 
             foreach (var dayRecord in bussinessObjects)
             {
@@ -310,7 +311,8 @@ namespace ValriRex.Shared.Models.Sites
                 feedData.Dated = dayRecord.FlockRecordDate;
                 feedData.Age = dayRecord.FlockDay;
 
-                feedData.AliveBirds = (decimal)Flock.ChicksCount - dayRecord.DailyMortality - dayRecord.Culling;
+                mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
+                feedData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
 
                 feedData.FeedConsumed = dayRecord.DailyFeedConsumption;
                 feedData.FeedType = dayRecord.FeedType;
@@ -330,6 +332,7 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToWeightData(List<FlockDayRecordDTO> bussinessObjects, List<FlockDayRecordDTO> bussinessObjects_AllDaysOfAFlock)
         {
+            decimal mortalitySum = new decimal();
 
             foreach (var dayRecord in bussinessObjects_AllDaysOfAFlock)
             {
@@ -350,7 +353,8 @@ namespace ValriRex.Shared.Models.Sites
                 weightData.Dated = dayRecord.FlockRecordDate;
                 weightData.Age = dayRecord.FlockDay;
 
-                weightData.AliveBirds = (decimal)Flock.ChicksCount - dayRecord.DailyMortality - dayRecord.Culling;
+                mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
+                weightData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
 
                 weightData.AverageWeight = CalcCurrentAverageWeight(dayRecord);
 
@@ -389,6 +393,8 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToWaterData(List<FlockDayRecordDTO> bussinessObjects)
         {
+            decimal mortalitySum = new decimal();
+
             foreach (var dayRecord in bussinessObjects)
             {
                 GraphWaterData waterData = new GraphWaterData();
@@ -396,7 +402,8 @@ namespace ValriRex.Shared.Models.Sites
                 waterData.Dated = dayRecord.FlockRecordDate;
                 waterData.Age = dayRecord.FlockDay;
 
-                waterData.AliveBirds = (decimal)Flock.ChicksCount - dayRecord.DailyMortality - dayRecord.Culling;
+                mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
+                waterData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
                 waterData.WaterConsumptionPerBird = 0;
                 waterData.WaterConsumptionCummulativePerBird = 0;
 
@@ -406,6 +413,8 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToEnvironmentData(List<FlockDayRecordDTO> bussinessObjects)
         {
+            decimal mortalitySum = new decimal();
+
             foreach (var dayRecord in bussinessObjects)
             {
                 GraphEnvironmentData environmentData = new GraphEnvironmentData();
@@ -413,7 +422,8 @@ namespace ValriRex.Shared.Models.Sites
                 environmentData.Dated = dayRecord.FlockRecordDate;
                 environmentData.Age = dayRecord.FlockDay;
 
-                environmentData.AliveBirds = (decimal)Flock.ChicksCount - dayRecord.DailyMortality - dayRecord.Culling;
+                mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
+                environmentData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
                 environmentData.Humidity = dayRecord.Humidity;
                 environmentData.SetTemperature = dayRecord.TemperatureSet;
                 environmentData.ShedTemperatureMin = dayRecord.TemperatureShedMin;

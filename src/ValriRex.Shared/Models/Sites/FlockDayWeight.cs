@@ -15,5 +15,5 @@ public class FlockDayWeight
     [ForeignKey(nameof(FlockDayObject))]
     public long FlockDayRecordId { get; set; }
 
-	public virtual FlockDayRecord FlockDayObject { get; set; } = new FlockDayRecord();
+	public virtual FlockDayRecord? FlockDayObject { get; set; }
 }

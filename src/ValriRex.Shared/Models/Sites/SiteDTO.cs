@@ -37,8 +37,8 @@ public class SiteDTO : System.ComponentModel.INotifyPropertyChanged
     public string PlaceType {get;set;} = ValriRex.Shared.Models.Sites.PlaceType.Owned.ToString();
 
 
-    public long SiteLat { get; set; }
-    public long SiteLong {get;set;}
+    public decimal SiteLat { get; set; }
+    public decimal SiteLong {get;set;}
     public string SiteLatLong { get; set; } = "";
 
     public int ShedCount { get;set;}

@@ -43,7 +43,7 @@ namespace ValriRex.Shared.Models.Standards
         public decimal FCR2 { get; set; }
 
 
-        public StandardDataPointsBaseHeader StandardDataPointsBaseHeaderObject { get; set; } = new StandardDataPointsBaseHeader();
+        public StandardDataPointsBaseHeader? StandardDataPointsBaseHeaderObject { get; set; }
 
     }
 

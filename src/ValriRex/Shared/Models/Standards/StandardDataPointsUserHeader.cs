@@ -92,6 +92,6 @@ namespace ValriRex.Shared.Models.Standards
         public double FCR2 { get; set; }
 
 
-        public StandardDataPointsUserHeader HeaderObject { get; set; } = new StandardDataPointsUserHeader();
+        public StandardDataPointsUserHeader? HeaderObject { get; set; }
     }
 }

@@ -24,7 +24,7 @@ namespace ValriRex.Shared.Models.SystemCore
 
         public string NotificationType { get; set; } = NotificationTypes.NA.ToString();
 
-        public DateTime CreatedOn { get; set; } = DateTime.Now;
+        public DateTime CreatedOn { get; set; } = DateTime.UtcNow.AddHours(5.0);
 
         public bool IsRead { get; set; }
 
@@ -64,7 +64,7 @@ namespace ValriRex.Shared.Models.SystemCore
                 }
                 if (ts.Minutes > 0)
                 {
-                    tempTime = $"{ts.Hours} Hours and {ts.Minutes} ago";
+                    tempTime = ts.Hours > 0 ? $"{ts.Hours} Hours and {ts.Minutes} Minutes ago" : $"{ts.Minutes} Minutes ago";
                 }
             }
             else
@@ -76,7 +76,7 @@ namespace ValriRex.Shared.Models.SystemCore
                 }
                 if (ts.Minutes > 0)
                 {
-                    tempTime = $"{ts.Days} days, {ts.Hours} Hours and {ts.Minutes} ago";
+                    tempTime = $"{ts.Days} days, {ts.Hours} Hours and {ts.Minutes} Minutes ago";
                 }
             }
             return tempTime;

@@ -300,7 +300,7 @@ namespace ValriRex.Shared.Models.Standards
 
             foreach (var item in Lines)
             {
-                item.FeedConsumptionCumulativeDailyPerBird = item.FeedConsumptionCumulativeDailyPerBird + item.FeedConsumptionCumulativeDaily;
+                item.FeedConsumptionCumulativeDailyPerBird = item.FeedConsumptionCumulativeDaily * 1000 / item.LiveBirds;
             }
         }
 
