@@ -132,11 +132,11 @@ namespace ValriRex.Shared.Models.Standards
 
     public class StandardDataPointsUserHeaderViewModel
     {
-        public StandardDataPointsUserHeaderViewModel(double flockSize, int tragetAge, double targetWeight, double mortalityTarget, double fcrTarget, List<StandardDataPointsUserLineDTO> listStandardDataPointsBases)
+        public StandardDataPointsUserHeaderViewModel(double flockSize, int targetAge, double targetWeight, double mortalityTarget, double fcrTarget, List<StandardDataPointsUserLineDTO> listStandardDataPointsBases)
         {
             FlockSize = flockSize;
             WeightTarget = targetWeight;
-            TargetAge = tragetAge;
+            TargetAge = targetAge;
             MortalityTarget = mortalityTarget;
             FCRTarget = fcrTarget;
             LinesStandardBaseDataPoints = listStandardDataPointsBases;
@@ -156,14 +156,14 @@ namespace ValriRex.Shared.Models.Standards
         {
             get
             {
-                double temp = 1 - MortalityTarget;
+                double liveabilityTarget = 1 - MortalityTarget;
 
                 if (TargetAge == 0)
                     throw new Exception("Target Age should be equal to 0, AverageDailyLiveability calculation");
 
-                double exponent = (double)(1.0M / (decimal)TargetAge);
+                double exponent = (double)(1.0M / TargetAge);
 
-                _averageDailyLiveability = Math.Pow(temp, exponent);
+                _averageDailyLiveability = Math.Pow(liveabilityTarget, exponent);
                 return _averageDailyLiveability;
             }
         }
@@ -194,12 +194,12 @@ namespace ValriRex.Shared.Models.Standards
             get
             {
                 _calculationAchievableWeightPercent = 0;
-                double tempWeigtAverageWeight = 0;
+                double baseAverageWeight = 0;
                 StandardDataPointsUserLineDTO? dataPoints = GetBaseStandardLineOnAge(TargetAge);
-                if (dataPoints != null) tempWeigtAverageWeight = dataPoints.BodyWeightAverageWeight;
+                if (dataPoints != null) baseAverageWeight = dataPoints.BodyWeightAverageWeight;
 
-                if (tempWeigtAverageWeight != 0)
-                    _calculationAchievableWeightPercent = Math.Round(WeightTarget / tempWeigtAverageWeight, 8);
+                if (baseAverageWeight != 0)
+                    _calculationAchievableWeightPercent = Math.Round(WeightTarget / baseAverageWeight, 8);
                 return _calculationAchievableWeightPercent;
             }
         }
@@ -215,9 +215,9 @@ namespace ValriRex.Shared.Models.Standards
             get
             {
                 double exponent = 1.0 / TargetAge;
-                double triplePower = 1 - MortalityTarget;
+                double liveabilityTarget = 1 - MortalityTarget;
 
-                _calculationAverageDailyLiveabilityTargetPercentage = Math.Pow(triplePower, exponent);
+                _calculationAverageDailyLiveabilityTargetPercentage = Math.Pow(liveabilityTarget, exponent);
 
                 return _calculationAverageDailyLiveabilityTargetPercentage;
             }
@@ -330,12 +330,11 @@ namespace ValriRex.Shared.Models.Standards
                 {
                     if (_age > 0)
                     {
-                        double M40 = Age;
-                        double C2 = (double)HeaderObject.CalculationAverageDailyLiveabilityTarget;
+                        double dailyLiveability = HeaderObject.CalculationAverageDailyLiveabilityTarget;
 
-                        double M41 = 1 - Math.Pow(C2, M40);
-                        DailyMortalityPercentage = (1 - (Math.Pow(C2, M40))) * 100;
-                        DailyMortality = Math.Round(M41 * HeaderObject.FlockSize, 0);
+                        double cumulativeMortality = 1 - Math.Pow(dailyLiveability, Age);
+                        DailyMortalityPercentage = (1 - (Math.Pow(dailyLiveability, Age))) * 100;
+                        DailyMortality = Math.Round(cumulativeMortality * HeaderObject.FlockSize, 0);
                         LiveBirds = (int)(HeaderObject.FlockSize - DailyMortality);
                         FCR = Math.Round(linestandardbase.FCR * HeaderObject.CalculationAchicevableFCRPercent, 8);
                         BodyWeightAverageWeight = Math.Round(linestandardbase.BodyWeightAverageWeight * HeaderObject.CalculationAchievableWeightPercent, 8);
@@ -369,8 +368,7 @@ namespace ValriRex.Shared.Models.Standards
                 {
                     if (linestandardbase.FCR != 0)
                     {
-                        double Temp = FCR * _bodyWeightAverageWeight;
-                        FeedConsumptionCumulative = Math.Round(Temp, 8);
+                        FeedConsumptionCumulative = Math.Round(FCR * _bodyWeightAverageWeight, 8);
                     }
                 }
             }
