@@ -205,9 +205,9 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToProductionData(List<FlockDayRecordDTO> bussinessObjects)
         {
-            decimal dailyMortality = new decimal();
-            decimal feedConsumptionPerBird = new decimal();
-            decimal feedConsumptionSum = new decimal();
+            decimal dailyMortality = 0;
+            decimal feedConsumptionPerBird = 0;
+            decimal feedConsumptionSum = 0;
 
             foreach (var dayRecord in bussinessObjects)
             {
@@ -220,7 +220,7 @@ namespace ValriRex.Shared.Models.Sites
                 dailyMortality += (dayRecord.DailyMortality + dayRecord.Culling);
                 productionData.CummulativeMortality = productionData.CummulativeMortality + dailyMortality;
 
-                productionData.AliveBirds = (decimal)Flock.ChicksCount - productionData.CummulativeMortality;
+                productionData.AliveBirds = Flock.ChicksCount - productionData.CummulativeMortality;
 
                 feedConsumptionPerBird = feedConsumptionPerBird + CalcFeedConsumptionPerBird(dayRecord.DailyFeedConsumption, productionData.AliveBirds);
 
@@ -240,11 +240,11 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToMortalityData(List<FlockDayRecordDTO> bussinessObjects)
         {
-            decimal dailyMortality = new decimal();
+            decimal dailyMortality = 0;
 
-            decimal stdMortalSum = new decimal();
-            decimal stdMortalSumMin = new decimal();
-            decimal stdMortalSumMax = new decimal();
+            decimal stdMortalSum = 0;
+            decimal stdMortalSumMin = 0;
+            decimal stdMortalSumMax = 0;
 
             foreach (var dayRecord in bussinessObjects)
             {
@@ -258,14 +258,14 @@ namespace ValriRex.Shared.Models.Sites
                 mortalityData.Culling = dayRecord.Culling;
 
                 mortalityData.TotalMorality = mortalityData.Mortality + dayRecord.Culling;
-                mortalityData.AliveBirds = (decimal)Flock.ChicksCount - dailyMortality;
+                mortalityData.AliveBirds = Flock.ChicksCount - dailyMortality;
 
                 dailyMortality += mortalityData.TotalMorality;
                 mortalityData.CummulativeMortality += dailyMortality;
 
                 if (mortalityData.AliveBirds > 0)
                 {
-                    mortalityData.CummulativeMortalityPercent = System.Math.Round((mortalityData.CummulativeMortality / (decimal)Flock.ChicksCount) * 100.00M, 2);
+                    mortalityData.CummulativeMortalityPercent = System.Math.Round((mortalityData.CummulativeMortality / Flock.ChicksCount) * 100.00M, 2);
                 }
                 else
                 {
@@ -276,13 +276,13 @@ namespace ValriRex.Shared.Models.Sites
 
                 if (standard != null)
                 {
-                    mortalityData.StandardMortality = System.Math.Round(((decimal)Flock.ChicksCount * standard.DailyMortality), 0);
-                    mortalityData.StandardMortalityMin = System.Math.Round(((decimal)Flock.ChicksCount * standard.DailyMortalityMin), 0);
-                    mortalityData.StandardMortalityMax = System.Math.Round(((decimal)Flock.ChicksCount * standard.DailyMortalityMax), 0);
+                    mortalityData.StandardMortality = System.Math.Round((Flock.ChicksCount * standard.DailyMortality), 0);
+                    mortalityData.StandardMortalityMin = System.Math.Round((Flock.ChicksCount * standard.DailyMortalityMin), 0);
+                    mortalityData.StandardMortalityMax = System.Math.Round((Flock.ChicksCount * standard.DailyMortalityMax), 0);
 
-                    mortalityData.StandardMortalityCummulative = System.Math.Round(((decimal)Flock.ChicksCount * standard.MortalityPercent), 0);
-                    mortalityData.StandardMortalityMinCummulative = System.Math.Round(((decimal)Flock.ChicksCount * standard.MortalityPercentMin), 0);
-                    mortalityData.StandardMortalityMaxCummulative = System.Math.Round(((decimal)Flock.ChicksCount * standard.MortalityPercentMax), 0);
+                    mortalityData.StandardMortalityCummulative = System.Math.Round((Flock.ChicksCount * standard.MortalityPercent), 0);
+                    mortalityData.StandardMortalityMinCummulative = System.Math.Round((Flock.ChicksCount * standard.MortalityPercentMin), 0);
+                    mortalityData.StandardMortalityMaxCummulative = System.Math.Round((Flock.ChicksCount * standard.MortalityPercentMax), 0);
 
                     stdMortalSum += mortalityData.StandardMortality;
                     stdMortalSumMin += mortalityData.StandardMortalityMin;
@@ -299,9 +299,9 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToFeedData(List<FlockDayRecordDTO> bussinessObjects)
         {
-            decimal feedConsumedSum = new decimal();
-            decimal feedConsumptionSumPerBird = new decimal();
-            decimal mortalitySum = new decimal();
+            decimal feedConsumedSum = 0;
+            decimal feedConsumptionSumPerBird = 0;
+            decimal mortalitySum = 0;
 
             foreach (var dayRecord in bussinessObjects)
             {
@@ -312,7 +312,7 @@ namespace ValriRex.Shared.Models.Sites
                 feedData.Age = dayRecord.FlockDay;
 
                 mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
-                feedData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
+                feedData.AliveBirds = Flock.ChicksCount - mortalitySum;
 
                 feedData.FeedConsumed = dayRecord.DailyFeedConsumption;
                 feedData.FeedType = dayRecord.FeedType;
@@ -332,16 +332,16 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToWeightData(List<FlockDayRecordDTO> bussinessObjects, List<FlockDayRecordDTO> bussinessObjects_AllDaysOfAFlock)
         {
-            decimal mortalitySum = new decimal();
+            decimal mortalitySum = 0;
 
             foreach (var dayRecord in bussinessObjects_AllDaysOfAFlock)
             {
-                GraphWeightData weightData1 = new GraphWeightData();
+                GraphWeightData allDaysWeightData = new GraphWeightData();
 
-                weightData1.Dated = dayRecord.FlockRecordDate;
-                weightData1.AverageWeight = CalcCurrentAverageWeight(dayRecord);
+                allDaysWeightData.Dated = dayRecord.FlockRecordDate;
+                allDaysWeightData.AverageWeight = CalcCurrentAverageWeight(dayRecord);
 
-                LstGraphWeightData_AllDaysOfAFlock.Add(weightData1);
+                LstGraphWeightData_AllDaysOfAFlock.Add(allDaysWeightData);
             }
 
 
@@ -354,7 +354,7 @@ namespace ValriRex.Shared.Models.Sites
                 weightData.Age = dayRecord.FlockDay;
 
                 mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
-                weightData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
+                weightData.AliveBirds = Flock.ChicksCount - mortalitySum;
 
                 weightData.AverageWeight = CalcCurrentAverageWeight(dayRecord);
 
@@ -393,7 +393,7 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToWaterData(List<FlockDayRecordDTO> bussinessObjects)
         {
-            decimal mortalitySum = new decimal();
+            decimal mortalitySum = 0;
 
             foreach (var dayRecord in bussinessObjects)
             {
@@ -403,7 +403,7 @@ namespace ValriRex.Shared.Models.Sites
                 waterData.Age = dayRecord.FlockDay;
 
                 mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
-                waterData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
+                waterData.AliveBirds = Flock.ChicksCount - mortalitySum;
                 waterData.WaterConsumptionPerBird = 0;
                 waterData.WaterConsumptionCummulativePerBird = 0;
 
@@ -413,7 +413,7 @@ namespace ValriRex.Shared.Models.Sites
 
         private void ToEnvironmentData(List<FlockDayRecordDTO> bussinessObjects)
         {
-            decimal mortalitySum = new decimal();
+            decimal mortalitySum = 0;
 
             foreach (var dayRecord in bussinessObjects)
             {
@@ -423,7 +423,7 @@ namespace ValriRex.Shared.Models.Sites
                 environmentData.Age = dayRecord.FlockDay;
 
                 mortalitySum += dayRecord.DailyMortality + dayRecord.Culling;
-                environmentData.AliveBirds = (decimal)Flock.ChicksCount - mortalitySum;
+                environmentData.AliveBirds = Flock.ChicksCount - mortalitySum;
                 environmentData.Humidity = dayRecord.Humidity;
                 environmentData.SetTemperature = dayRecord.TemperatureSet;
                 environmentData.ShedTemperatureMin = dayRecord.TemperatureShedMin;
