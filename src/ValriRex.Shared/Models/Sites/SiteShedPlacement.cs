@@ -54,11 +54,11 @@ namespace ValriRex.Shared.Models.Sites
 
         public bool IsNextStepAvailable
         {
-            get { return ((int)PlacementStageCode < 5); }
+            get { return (PlacementStageCode < PlacementStages.ChicksPlaced); }
         }
         public bool IsBackStepAvailable
         {
-            get { return ((int)PlacementStageCode > 1); }
+            get { return (PlacementStageCode > PlacementStages.PlacementPending); }
         }
         #endregion Placement
 
