@@ -74,19 +74,19 @@ namespace ValriRex.Shared.Models.Standards
         public int Age { get; set; }
 
 
-        public decimal BodyWeightFemale { get; set; } = (decimal)0.0;
+        public decimal BodyWeightFemale { get; set; } = 0;
 
-        public decimal BodyWeightMale { get; set; } = (decimal)0.0;
+        public decimal BodyWeightMale { get; set; } = 0;
 
-        public decimal BodyWeightAverageWeight { get; set; } = (decimal)0.0;
+        public decimal BodyWeightAverageWeight { get; set; } = 0;
 
-        public decimal FeedConsumptionDaily { get; set; } = (decimal)0.00;
+        public decimal FeedConsumptionDaily { get; set; } = 0;
 
-        public decimal FeedConsumptionDailyCommulative { get; set; } = (decimal)0.0;
-        public decimal Water { get; set; } = (decimal)0.0;
-        public decimal FCR { get; set; } = (decimal)0.0;
+        public decimal FeedConsumptionDailyCommulative { get; set; } = 0;
+        public decimal Water { get; set; } = 0;
+        public decimal FCR { get; set; } = 0;
 
-        public decimal FCR2 { get; set; } = (decimal)0.0;
+        public decimal FCR2 { get; set; } = 0;
     }
 
 
