@@ -333,7 +333,7 @@ namespace ValriRex.Shared.Models.Standards
                         double dailyLiveability = HeaderObject.CalculationAverageDailyLiveabilityTarget;
 
                         double cumulativeMortality = 1 - Math.Pow(dailyLiveability, Age);
-                        DailyMortalityPercentage = (1 - (Math.Pow(dailyLiveability, Age))) * 100;
+                        DailyMortalityPercentage = cumulativeMortality * 100;
                         DailyMortality = Math.Round(cumulativeMortality * HeaderObject.FlockSize, 0);
                         LiveBirds = (int)(HeaderObject.FlockSize - DailyMortality);
                         FCR = Math.Round(linestandardbase.FCR * HeaderObject.CalculationAchicevableFCRPercent, 8);
