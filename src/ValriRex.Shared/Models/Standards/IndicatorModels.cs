@@ -293,11 +293,6 @@ namespace ValriRex.Shared.Models.Standards
                 Lines.Add(line);
             }
 
-            if (Lines.Count > 0)    // Set the first day as Zero value
-            {
-                Lines[0].FeedConsumptionCumulativeDailyPerBird = 0;
-            }
-
             foreach (var item in Lines)
             {
                 item.FeedConsumptionCumulativeDailyPerBird = item.FeedConsumptionCumulativeDaily * 1000 / item.LiveBirds;
